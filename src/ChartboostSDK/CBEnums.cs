@@ -1,0 +1,32 @@
+/*
+ * Chartboost enums for click error kinds, level-tracking categories and status bar handling.
+ */
+namespace ChartboostSDK
+{
+	public enum CBClickError
+	{
+		UriInvalid = 0,
+		UriUnrecognized = 1,
+		AgeGateFailure = 2,
+		Internal = 3
+	}
+
+	public enum CBLevelType
+	{
+		/// <summary>
+		/// Level types are numbered from 1, not from 0.
+		/// </summary>
+		HIGHEST_LEVEL_REACHED = 1,
+		CURRENT_AREA = 2,
+		CHARACTER_LEVEL = 3,
+		OTHER_SEQUENTIAL = 4,
+		OTHER_NONSEQUENTIAL = 5
+	}
+
+	public enum CBStatusBarBehavior
+	{
+		Ignore = 0,
+		RespectButtons = 1,
+		Respect = 2
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class LeftArrowEffect : MonoBehaviour {
+
+	public LeftArrowEffect()
+	{
+	}
+
+    // Use this for initialization
+    void Start()
+    {
+        iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(gameObject.transform.position.x + 0.2f, gameObject.transform.position.y, 0f),
+            "easeType", iTween.EaseType.easeOutSine, "time", 0.5f, "loopType", iTween.LoopType.pingPong));
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+}

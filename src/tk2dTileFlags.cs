@@ -1,0 +1,11 @@
+/// <summary>
+/// Tile flip and rotation flags, each a distinct bit, so they combine by bitwise OR.
+/// </summary>
+[System.Flags]
+public enum tk2dTileFlags
+{
+	None = 0,
+	FlipX = 16777216,
+	FlipY = 33554432,
+	Rot90 = 67108864
+}
