@@ -141,18 +141,18 @@ public class MonsterRepair : MonoBehaviour {
 	{
 		if(GameManager.Instance.counter_For_RepairBtn == 0)
 		{
-			GameObject.Find("btn1").AddComponent<ButtonEffect>();
+			GameObject.Find("btn1").AddComponent<ScaleBtnEffect>();
 			GameObject.Find("btn1").GetComponent<tk2dButton>().enabled=true;
 					
 		}
 		if(GameManager.Instance.counter_For_RepairBtn == 1)
 		{
-			GameObject.Find("btn2").AddComponent<ButtonEffect>();
+			GameObject.Find("btn2").AddComponent<ScaleBtnEffect>();
 			GameObject.Find("btn2").GetComponent<tk2dButton>().enabled=true;
 		}
 		if(GameManager.Instance.counter_For_RepairBtn == 2)
 		{
-			GameObject.Find("btn3").AddComponent<ButtonEffect>();
+			GameObject.Find("btn3").AddComponent<ScaleBtnEffect>();
 			GameObject.Find("btn3").GetComponent<tk2dButton>().enabled=true;
 		}
 		
@@ -165,7 +165,7 @@ public class MonsterRepair : MonoBehaviour {
 		Debug.Log("tabbed_OnWeldingBtn");
 
 		
-		Destroy (GameObject.Find("btn1").GetComponent<ButtonEffect>());
+		Destroy (GameObject.Find("btn1").GetComponent<ScaleBtnEffect>());
 		iTween.Stop(GameObject.Find("btn1"));
 		GameObject.Find("btn1").GetComponent<tk2dButton>().enabled=false;
 		
@@ -226,7 +226,7 @@ public class MonsterRepair : MonoBehaviour {
 		Debug.Log("tabbed_OnPumpBtn");
 		
 		
-		Destroy (GameObject.Find("btn3").GetComponent<ButtonEffect>());
+		Destroy (GameObject.Find("btn3").GetComponent<ScaleBtnEffect>());
 		iTween.Stop(GameObject.Find("btn3"));
 		
 		GameObject.Find("btn3").GetComponent<tk2dButton>().enabled=false;

@@ -57,17 +57,17 @@ public class MonsterWash : MonoBehaviour {
 	{
 		if(GameManager.Instance.counter_ForBtn == 0)
 		{
-			GameObject.Find("btn1").AddComponent<ButtonEffect>();
+			GameObject.Find("btn1").AddComponent<ScaleBtnEffect>();
 			GameObject.Find("btn1").GetComponent<tk2dButton>().enabled = true;
 		}
 		if(GameManager.Instance.counter_ForBtn == 1)
 		{
-			GameObject.Find("btn2").AddComponent<ButtonEffect>();
+			GameObject.Find("btn2").AddComponent<ScaleBtnEffect>();
 			GameObject.Find("btn2").GetComponent<tk2dButton>().enabled = true;
 		}
 		if(GameManager.Instance.counter_ForBtn == 2)
 		{
-			GameObject.Find("btn3").AddComponent<ButtonEffect>();
+			GameObject.Find("btn3").AddComponent<ScaleBtnEffect>();
 			GameObject.Find("btn3").GetComponent<tk2dButton>().enabled = true;
 		}
 
@@ -76,7 +76,7 @@ public class MonsterWash : MonoBehaviour {
 
 	void play_water()
 	{
-		Destroy (GameObject.Find ("btn1").GetComponent<ButtonEffect> ());
+		Destroy (GameObject.Find ("btn1").GetComponent<ScaleBtnEffect> ());
 		iTween.Stop (GameObject.Find ("btn1"));
 		GameObject.Find ("btn1").GetComponent <tk2dButton> ().enabled = false;
 
@@ -86,7 +86,7 @@ public class MonsterWash : MonoBehaviour {
 
 	void play_soap ()
 	{
-		Destroy (GameObject.Find ("btn2").GetComponent<ButtonEffect> ());
+		Destroy (GameObject.Find ("btn2").GetComponent<ScaleBtnEffect> ());
 		iTween.Stop (GameObject.Find ("btn2"));
 		GameObject.Find ("btn2").GetComponent <tk2dButton> ().enabled = false;
 
@@ -105,7 +105,7 @@ public class MonsterWash : MonoBehaviour {
 	void play_dryBrush ()
 	{
 		Debug.Log ("play_dryBrush");
-		Destroy (GameObject.Find ("btn3").GetComponent<ButtonEffect> ());
+		Destroy (GameObject.Find ("btn3").GetComponent<ScaleBtnEffect> ());
 		iTween.Stop (GameObject.Find ("btn3"));
 		GameObject.Find ("btn3").GetComponent <tk2dButton> ().enabled = false;
 

@@ -39,13 +39,13 @@ public class TruckColoring : MonoBehaviour {
 		}
 			if(GameManager.Instance.s_truck == 3) {
 			mtruck3.SetActive(true);
-			GameObject.Find ("t4_back7").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_back7").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack" + GameManager.Instance.counter_For_SpriteRim3));
-			GameObject.Find ("t4_front8").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_front8").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront" + GameManager.Instance.counter_For_SpriteRim3));
+			GameObject.Find ("t4_back7").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_back7").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack" + GameManager.Instance.counter_For_SpriteRim4));
+			GameObject.Find ("t4_front8").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_front8").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront" + GameManager.Instance.counter_For_SpriteRim4));
 		}
 			if(GameManager.Instance.s_truck == 4) {
 			mtruck4.SetActive(true);
-			GameObject.Find ("t3_back5").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_back5").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack" + GameManager.Instance.counter_For_SpriteRim4));
-			GameObject.Find ("t3_front6").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_front6").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront" + GameManager.Instance.counter_For_SpriteRim4));
+			GameObject.Find ("t3_back5").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_back5").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack" + GameManager.Instance.counter_For_SpriteRim3));
+			GameObject.Find ("t3_front6").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_front6").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront" + GameManager.Instance.counter_For_SpriteRim3));
 		}
 			if(GameManager.Instance.s_truck == 5) {
 			mtruck5.SetActive(true);

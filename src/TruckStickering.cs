@@ -45,15 +45,15 @@ public class TruckStickering : MonoBehaviour {
 			GameObject.Find("t3_sticker").GetComponent<tk2dSprite>().color = new Color (1,1,1,1);
 			mtruck3.SetActive(true);
 			GameObject.Find("truck3_color3").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("truck3_color3").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("t3_"+GameManager.Instance.number));
-			GameObject.Find("t4_back7").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_back7").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+GameManager.Instance.counter_For_SpriteRim3));
-			GameObject.Find("t4_front8").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_front8").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+GameManager.Instance.counter_For_SpriteRim3));
+			GameObject.Find("t4_back7").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_back7").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+GameManager.Instance.counter_For_SpriteRim4));
+			GameObject.Find("t4_front8").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_front8").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+GameManager.Instance.counter_For_SpriteRim4));
 		}
 		if(GameManager.Instance.s_truck==4){
 			GameObject.Find("t4_sticker").GetComponent<tk2dSprite>().color = new Color (1,1,1,1);
 			mtruck4.SetActive(true);
 			GameObject.Find("truck4_color4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("truck4_color4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("t4_"+GameManager.Instance.number));
-			GameObject.Find("t3_back5").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_back5").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+GameManager.Instance.counter_For_SpriteRim4));
-			GameObject.Find("t3_front6").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_front6").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+GameManager.Instance.counter_For_SpriteRim4));
+			GameObject.Find("t3_back5").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_back5").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+GameManager.Instance.counter_For_SpriteRim3));
+			GameObject.Find("t3_front6").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_front6").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+GameManager.Instance.counter_For_SpriteRim3));
 		}
 		if(GameManager.Instance.s_truck==5){
 			GameObject.Find("t5_sticker").GetComponent<tk2dSprite>().color = new Color (1,1,1,1);
