@@ -40,7 +40,7 @@ public static class Player
 		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float x = 0, y = 0, seconds = 0;
 		int n = 0;
-		bool read = w.Length == 0 ? true : w[0] switch
+		bool read = w.Length == 0 || w[0] switch
 		{
 			"tap" => w.Length == 3 || w.Length == 4 && int.TryParse(w[3], out n),
 			"press" => w.Length == 2,
