@@ -74,7 +74,7 @@ public static class Player
 
 	static void Frames(float seconds)
 	{
-		for (int i = 0; i < Count(seconds); i++)
+		for (int i = Count(seconds); i > 0; i--)
 			Engine.Frame();
 	}
 
