@@ -387,15 +387,15 @@ public class MonsterRepair : MonoBehaviour {
 
 			if(GameManager.Instance.counter_For_SpriteRim1 == count1)
 			{
+				if(GameManager.Instance.counter_For_SpriteRim1 == 14)
+				{
+					GameManager.Instance.counter_For_SpriteRim1 = 5;
+					count1 = 5;
+				}
+				
 				Debug.Log("GameManager.Instance.counter_For_SpriteRim1 value " +GameManager.Instance.counter_For_SpriteRim1);
 				GameObject.Find("t1_back1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t1_back1").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+count1));
 				GameObject.Find("t1_front2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t1_front2").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+count1));
-				
-				if(GameManager.Instance.counter_For_SpriteRim1 == 13)
-				{
-					GameManager.Instance.counter_For_SpriteRim1 = 4;
-					count1 = 4;
-				}
 			}
 			
 			count1++;
@@ -406,15 +406,15 @@ public class MonsterRepair : MonoBehaviour {
 			Debug.Log("changeSprite 2");
 			if(GameManager.Instance.counter_For_SpriteRim2 == count2)
 			{
+				if(GameManager.Instance.counter_For_SpriteRim2 == 23)
+				{
+					GameManager.Instance.counter_For_SpriteRim2 = 14;
+					count2 = 14;
+				}
+				
 				Debug.Log("GameManager.Instance.counter_For_SpriteRim2 value " +GameManager.Instance.counter_For_SpriteRim2);
 				GameObject.Find("t2_back3").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t2_back3").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+count2));
 				GameObject.Find("t2_front4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t2_front4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+count2));
-				
-				if(GameManager.Instance.counter_For_SpriteRim2 == 22)
-				{
-					GameManager.Instance.counter_For_SpriteRim2 = 13;
-					count2 = 13;
-				}
 			}
 			
 			count2++;
@@ -425,16 +425,15 @@ public class MonsterRepair : MonoBehaviour {
 		{
 			if(GameManager.Instance.counter_For_SpriteRim4 == count4)
 			{
+				if(GameManager.Instance.counter_For_SpriteRim4 == 41)
+				{
+					GameManager.Instance.counter_For_SpriteRim4 = 32;
+					count4 = 32;
+				}
+				
 				Debug.Log("GameManager.Instance.counter_For_SpriteRim4 value " +GameManager.Instance.counter_For_SpriteRim4);
 				GameObject.Find("t4_back7").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_back7").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+count4));
 				GameObject.Find("t4_front8").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t4_front8").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+count4));
-				
-				
-				if(GameManager.Instance.counter_For_SpriteRim4 == 40)
-				{
-					GameManager.Instance.counter_For_SpriteRim4 = 31;
-					count4 = 31;
-				}
 			}
 			
 			count4++;
@@ -444,15 +443,15 @@ public class MonsterRepair : MonoBehaviour {
 		{
 			if(GameManager.Instance.counter_For_SpriteRim3 == count3)
 			{
+				if(GameManager.Instance.counter_For_SpriteRim3 == 32)
+				{
+					GameManager.Instance.counter_For_SpriteRim3 = 23;
+					count3 = 23;
+				}
+				
 				Debug.Log("GameManager.Instance.counter_For_SpriteRim3 value " +GameManager.Instance.counter_For_SpriteRim3);
 				GameObject.Find("t3_back5").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_back5").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+count3));
 				GameObject.Find("t3_front6").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t3_front6").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+count3));
-				
-				if(GameManager.Instance.counter_For_SpriteRim3 == 31)
-				{
-					GameManager.Instance.counter_For_SpriteRim3 = 22;
-					count3 = 22;
-				}
 			}
 			
 			count3++;
@@ -463,15 +462,15 @@ public class MonsterRepair : MonoBehaviour {
 		{
 			if(GameManager.Instance.counter_For_SpriteRim5 == count5)
 			{
+				if(GameManager.Instance.counter_For_SpriteRim5 == 50)
+				{
+					GameManager.Instance.counter_For_SpriteRim5 = 41;
+					count5 = 41;
+				}
+				
 				Debug.Log("GameManager.Instance.counter_For_SpriteRim5 value " +GameManager.Instance.counter_For_SpriteRim5);
 				GameObject.Find("t5_back9").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t5_back9").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimBack"+count5));
 				GameObject.Find("t5_front10").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("t5_front10").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("tyre_rimFront"+count5));
-				
-				if(GameManager.Instance.counter_For_SpriteRim5 == 49)
-				{
-					GameManager.Instance.counter_For_SpriteRim5 = 40;
-					count5 = 40;
-				}
 			}
 			
 			count5++;

@@ -1,4 +1,5 @@
 // The rules and branches that the levels rest on.
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
@@ -102,18 +103,24 @@ public class RuleTests : GameTest
 		Assert.Equal(2, Regex.Matches(Output, "AdMob interstitial example-interstitial-id shows").Count);
 	}
 
-	// The rim last shown in the repair level shows in the coloring and sticker levels.
+	// The rim last shown in the repair level shows in the coloring and sticker levels,
+	// after the truck's last rim (nine taps) too.
 	[Theory]
-	[InlineData(1, "t1_back1", 6)]
-	[InlineData(2, "t2_back3", 15)]
-	[InlineData(3, "t4_back7", 33)]
-	[InlineData(4, "t3_back5", 24)]
-	[InlineData(5, "t5_back9", 42)]
-	public void TheChosenRimShowsInColoringAndStickers(int truck, string wheel, int rim)
+	[InlineData(1, "t1_back1", 2, 6)]
+	[InlineData(2, "t2_back3", 2, 15)]
+	[InlineData(3, "t4_back7", 2, 33)]
+	[InlineData(4, "t3_back5", 2, 24)]
+	[InlineData(5, "t5_back9", 2, 42)]
+	[InlineData(1, "t1_back1", 9, 13)]
+	[InlineData(2, "t2_back3", 9, 22)]
+	[InlineData(3, "t4_back7", 9, 40)]
+	[InlineData(4, "t3_back5", 9, 31)]
+	[InlineData(5, "t5_back9", 9, 49)]
+	public void TheChosenRimShowsInColoringAndStickers(int truck, string wheel, int taps, int rim)
 	{
 		Reach(3, truck);
 		Find("btn2").GetComponent<tk2dButton>().enabled = true;
-		Play("tap btn2 tabbed_OnRimBtn\ntap btn2 tabbed_OnRimBtn\ntap next_btn tabbed_nextForLevel4\nwait 0.1");
+		Play(string.Concat(Enumerable.Repeat("tap btn2 tabbed_OnRimBtn\n", taps)) + "tap next_btn tabbed_nextForLevel4\nwait 0.1");
 		Application.LoadLevel(5);
 		Play("wait 0.1");
 		Assert.Equal("tyre_rimBack" + rim, Sprite(wheel).spriteName);
