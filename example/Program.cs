@@ -3,6 +3,7 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 public static class Program
@@ -47,12 +48,12 @@ public static class Player
 			"move" => w.Length == 4 && Number(w[1], out x) && Number(w[2], out y) && Number(w[3], out seconds),
 			"release" or "quit" => w.Length == 1,
 			"wait" => w.Length == 2 && Number(w[1], out seconds),
-			"add" => w.Length == 3,
+			"add" => w.Length == 3 || w.Length == 5 && Number(w[4], out x),
 			"show" => w.Length <= 2,
 			_ => false
 		};
 		if (!read)
-			Console.WriteLine("can't read \"" + line + "\": tap BUTTON MESSAGE [N], press NAME, move X Y SECONDS, release, wait SECONDS, add NAME SCRIPT, show [NAME], quit");
+			Console.WriteLine("can't read \"" + line + "\": tap BUTTON MESSAGE [N], press NAME, move X Y SECONDS, release, wait SECONDS, add NAME SCRIPT [FIELD VALUE], show [NAME], quit");
 		else if (w.Length > 0)
 			switch (w[0])
 			{
@@ -61,7 +62,7 @@ public static class Player
 				case "move": Move(x, y, seconds); break;
 				case "release": Release(); break;
 				case "wait": Frames(seconds); break;
-				case "add": Add(w[1], w[2]); break;
+				case "add": Add(w[1], w[2], w.Length == 5 ? w[3] : null, x); break;
 				case "show": Show(w.Length == 2 ? w[1] : null); break;
 				case "quit": return false;
 			}
@@ -125,7 +126,8 @@ public static class Player
 		Engine.Frame();
 	}
 
-	static void Add(string name, string script)
+	// FIELD, if given, is a public float field that gets VALUE, as a scene's inspector would set it.
+	static void Add(string name, string script, string field, float value)
 	{
 		Type type = typeof(GameManager).Assembly.GetType(script);
 		if (type == null || !type.IsSubclassOf(typeof(MonoBehaviour)) || type.GetConstructor(Type.EmptyTypes) == null)
@@ -133,7 +135,14 @@ public static class Player
 			Console.WriteLine("no script " + script + " to add");
 			return;
 		}
-		GameObject.Find(name).AddComponent(type);
+		FieldInfo info = field == null ? null : type.GetField(field, BindingFlags.Public | BindingFlags.Instance);
+		if (field != null && info?.FieldType != typeof(float))
+		{
+			Console.WriteLine(script + " has no public float field " + field);
+			return;
+		}
+		Component added = GameObject.Find(name).AddComponent(type);
+		info?.SetValue(added, value);
 		Engine.Frame();
 	}
 

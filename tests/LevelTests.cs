@@ -139,8 +139,8 @@ public class LevelTests : GameTest
 	[Fact]
 	public void SceneEffects()
 	{
-		Play("wait 0.1\nadd bg bgScrollling");
-		Find("bg").GetComponent<bgScrollling>().speed = 0.1f;
+		Play("wait 0.1\nadd bg bgScrollling speed 0.1\nadd sky bgScrollling sped 0.1");
+		Assert.Contains("bgScrollling has no public float field sped", Output);
 		Vector2 offset = Find("bg").GetComponent<Renderer>().sharedMaterial.GetTextureOffset("_MainTex");
 		Play("add road ScrollScript\nadd wheel Rotation\nadd sun LoopRotate\nadd down DownArrowEffect\nadd left LeftArrowEffect\nadd pulse ScaleBtnEffect\nadd hand Drag");
 		Play("press hand\nmove 1 1 0.5\nrelease");
