@@ -15,6 +15,10 @@ public static class Levels
 				ads.PSInterstitialID = "example-interstitial-id";
 				ads.PSUnityID = "example-unity-game-id";
 				ads.GooglePackage = "com.example.trucks";
+				ads.APBannerID = "example-ios-banner-id";
+				ads.APInterstitialID = "example-ios-interstitial-id";
+				ads.APUnityID = "example-ios-unity-game-id";
+				ads.AppleURL = "itms-apps://example.invalid/trucks";
 				ads.BannerPosition = AMPosition.Bottom;
 				ads.GameAccount = AccountName.JalvaNex;
 				break;

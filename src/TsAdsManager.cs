@@ -54,7 +54,13 @@ public class TsAdsManager : MonoBehaviour {
 			AMBannerLoc=PSBannerID;
 			AMInterstitialLoc=PSInterstitialID;
 			AndroidUnityIDLoc=PSUnityID;
+			IOSUnityIDLoc=APUnityID;
+			AppleUrlLoc=AppleURL;
 			GooglePackageLoc=GooglePackage;
+			if(Application.platform==RuntimePlatform.IPhonePlayer){
+				AMBannerLoc=APBannerID;
+				AMInterstitialLoc=APInterstitialID;
+			}
 			
 			InitializeAdmobBanner();
 			InitializeAdmobInterstitial();
@@ -86,6 +92,7 @@ public class TsAdsManager : MonoBehaviour {
 		public static void InitializeAdmobInterstitial(){
 
 			interstitial = new InterstitialAd(AMInterstitialLoc);
+			interstitial.OnAdClosed += (sender, args) => InitializeAdmobInterstitial();
 			
 			AdRequest request = new AdRequest.Builder().Build();
 			interstitial.LoadAd(request);
@@ -124,6 +131,8 @@ public class TsAdsManager : MonoBehaviour {
 			string gameId = null;
 			
 				gameId = AndroidUnityIDLoc;
+			if(Application.platform==RuntimePlatform.IPhonePlayer)
+				gameId = IOSUnityIDLoc;
 			
 			if(UnityEngine.Advertisements.Advertisement.isSupported)
 					UnityEngine.Advertisements.Advertisement.Initialize(gameId);
@@ -166,7 +175,7 @@ public class TsAdsManager : MonoBehaviour {
 		{
 			
 			if(!GameManager.Instance.b_ExitDialogEnable)
-				Application.OpenURL("market://details?id="+GooglePackageLoc);
+				Application.OpenURL(Application.platform==RuntimePlatform.IPhonePlayer ? AppleUrlLoc : "market://details?id="+GooglePackageLoc);
 		 
 	       		 
 		}

@@ -1,6 +1,7 @@
 /*
  * Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api), an ad service that can't be had
- * here. Banners and interstitials print what they do; an interstitial shows once for each load.
+ * here. Banners and interstitials print what they do; an interstitial shows once for each load, and
+ * the player closes it at once.
  */
 using System;
 
@@ -42,6 +43,8 @@ namespace GoogleMobileAds.Api
 		readonly string adUnitId;
 		bool loaded;
 
+		public event EventHandler<EventArgs> OnAdClosed;
+
 		public InterstitialAd(string adUnitId) => this.adUnitId = adUnitId;
 
 		public void LoadAd(AdRequest request)
@@ -52,9 +55,11 @@ namespace GoogleMobileAds.Api
 
 		public void Show()
 		{
-			if (loaded)
-				Console.WriteLine("AdMob interstitial " + adUnitId + " shows");
+			if (!loaded)
+				return;
 			loaded = false;
+			Console.WriteLine("AdMob interstitial " + adUnitId + " shows");
+			OnAdClosed?.Invoke(this, EventArgs.Empty);
 		}
 	}
 

@@ -276,8 +276,12 @@ namespace UnityEngine
 		public static bool visible { get; set; } = true;
 	}
 
+	public enum RuntimePlatform { Android, IPhonePlayer }
+
 	public static class Application
 	{
+		// The device the game runs on: an Android phone unless set otherwise.
+		public static RuntimePlatform platform = RuntimePlatform.Android;
 		public static void LoadLevel(int index) => Engine.pendingLevel = index;
 		public static void OpenURL(string url) => Console.WriteLine("OpenURL " + url);
 	}

@@ -18,6 +18,7 @@ public abstract class GameTest : IDisposable
 	{
 		typeof(GameManager).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 		TsAdsManager.FirstTimeFlag = false;
+		Application.platform = RuntimePlatform.Android;
 		Console.SetOut(output);
 		Player.Start();
 	}

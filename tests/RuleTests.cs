@@ -101,6 +101,21 @@ public class RuleTests : GameTest
 		Play("tap next_btn tabbed_Next");
 		Assert.DoesNotContain("Unity Ads", Output);
 		Assert.Equal(2, Regex.Matches(Output, "AdMob interstitial example-interstitial-id shows").Count);
+		Play("tap retry_btn tabbed_OnRetry\nwait 0.1");
+		Assert.Equal(3, Regex.Matches(Output, "AdMob interstitial example-interstitial-id shows").Count);
+	}
+
+	[Fact]
+	public void AnIPhoneGetsTheAppleAdIdsAndStorePage()
+	{
+		Application.platform = RuntimePlatform.IPhonePlayer;
+		Play("wait 0.1\ntap rate rateus");
+		Assert.Contains("AdMob banner example-ios-banner-id shows at Bottom", Output);
+		Assert.Contains("OpenURL itms-apps://example.invalid/trucks", Output);
+		Reach(6);
+		Assert.Contains("AdMob interstitial example-ios-interstitial-id shows", Output);
+		Play("tap next_btn tabbed_Next");
+		Assert.Contains("Unity Ads: an ad shows for example-ios-unity-game-id", Output);
 	}
 
 	// The rim last shown in the repair level shows in the coloring and sticker levels,
