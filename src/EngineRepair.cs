@@ -174,9 +174,9 @@ public class EngineRepair : MonoBehaviour {
 	}
 
 	// The last wire is on.
-	public void asd()
+	public void wires_Connected()
 	{
-		Debug.Log("asd");
+		Debug.Log("wires_Connected");
 		GameManager.Instance.flag_ForTerminals = false;
 		GameObject.Find("estar1").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("estar2").GetComponent<ParticleSystem>().Play();

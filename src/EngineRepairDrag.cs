@@ -203,7 +203,7 @@ public class EngineRepairDrag : MonoBehaviour
                                 {
                                     this.gameObject.transform.localPosition = new Vector2(-1.593f, 1.5546f);
                                     GameManager.Instance.flag_ForWaterBottle = false;
-                                    GameObject.Find("EngineRepair").GetComponent<EngineRepair>().asd();
+                                    GameObject.Find("EngineRepair").GetComponent<EngineRepair>().wires_Connected();
                                     Destroy(this.gameObject.GetComponent<EngineRepairDrag>());
                                     Destroy(this.gameObject.GetComponent<BoxCollider>());
                                     
