@@ -103,8 +103,8 @@ public class GameManager
     
     public int counter_ForBtn;
     public int counter;
-    public bool flag1;
-    public bool flag2;
+    public bool flag_ForWaterGun;
+    public bool flag_ForBrush;
 
     
     public int  counter_For_mr;

@@ -23,8 +23,8 @@ public class MonsterWash : MonoBehaviour {
 		
 		GameManager.Instance.counter_ForBtn = 0;
 		GameManager.Instance.counter = 0;
-		GameManager.Instance.flag1 = false;
-		GameManager.Instance.flag2 = false;
+		GameManager.Instance.flag_ForWaterGun = false;
+		GameManager.Instance.flag_ForBrush = false;
 
 		Debug.Log ("GameManager.Instance.s_truck value "+GameManager.Instance.s_truck);
 		GameObject.Find("truck").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("truck").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("truck" + GameManager.Instance.s_truck));
@@ -162,7 +162,7 @@ public class MonsterWash : MonoBehaviour {
 		if(GameManager.Instance.counter == 0)
 		{
 			Debug.Log ("In 0 GameManager.Instance.counter value is "+GameManager.Instance.counter);
-			GameManager.Instance.flag1 = true;
+			GameManager.Instance.flag_ForWaterGun = true;
 
 			downArrow (3.6741f, -1.4829f);
 
@@ -172,7 +172,7 @@ public class MonsterWash : MonoBehaviour {
 		if(GameManager.Instance.counter == 1)
 		{
 			Debug.Log ("In 1 GameManager.Instance.counter value is "+GameManager.Instance.counter);
-			GameManager.Instance.flag2 = true;
+			GameManager.Instance.flag_ForBrush = true;
 
 			downArrow (3.6977f, -1.1852f);
 

@@ -65,8 +65,8 @@ public class MonsterWashDrag : MonoBehaviour
 				
 		if(transform.name == "watergun")
 		{
-			// The water gun acts only inside this axis-aligned box and only while flag1 is true.
-			if(gameObject.transform.position.x >-1.76f && gameObject.transform.position.y > -1.75f && gameObject.transform.position.x < 2.982f && gameObject.transform.position.y < 0.63f && GameManager.Instance.flag1)
+			// The water gun acts only inside this axis-aligned box and only while flag_ForWaterGun is true.
+			if(gameObject.transform.position.x >-1.76f && gameObject.transform.position.y > -1.75f && gameObject.transform.position.x < 2.982f && gameObject.transform.position.y < 0.63f && GameManager.Instance.flag_ForWaterGun)
 			
 			{
 				Debug.Log ("Yes in Rect of Truck");
@@ -94,10 +94,10 @@ public class MonsterWashDrag : MonoBehaviour
 						{
 							iTween.ScaleTo(GameObject.Find("water_p"+i),iTween.Hash("x",1.0f,"y",1.0f,"time",1.0f,"easetype",iTween.EaseType.linear));
 						}
-						// Clearing flag1 and destroying this component and its collider stop the
+						// Clearing flag_ForWaterGun and destroying this component and its collider stop the
 						// water-gun step from running again. Unity defers Destroy to the end of
 						// the frame, so ActionMoveEvent below still fires this frame.
-						GameManager.Instance.flag1 = false;
+						GameManager.Instance.flag_ForWaterGun = false;
 						GameObject.Find("MonsterWash").GetComponent<MonsterWash>().move_WaterGunOutside();
 						Destroy(gameObject.GetComponent<MonsterWashDrag>());
 						Destroy(gameObject.GetComponent<BoxCollider>());
@@ -109,7 +109,7 @@ public class MonsterWashDrag : MonoBehaviour
 
 		if(transform.name == "brush")
 		{
-			if(gameObject.transform.position.x >-2.47f && gameObject.transform.position.y > -1.7f && gameObject.transform.position.x < 3f && gameObject.transform.position.y < 1.02f && GameManager.Instance.flag2)
+			if(gameObject.transform.position.x >-2.47f && gameObject.transform.position.y > -1.7f && gameObject.transform.position.x < 3f && gameObject.transform.position.y < 1.02f && GameManager.Instance.flag_ForBrush)
 			{
 				Debug.Log ("Yes in Rect of Container or Balti");
 				GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1,1,1,0);
@@ -129,7 +129,7 @@ public class MonsterWashDrag : MonoBehaviour
 				else{
 					Debug.Log ("Now Completly dust clean");
 					GameObject.Find("MonsterWash").GetComponent<MonsterWash>().move_brushOutside();
-					GameManager.Instance.flag2 = false;
+					GameManager.Instance.flag_ForBrush = false;
 					
 					Destroy(gameObject.GetComponent<MonsterWashDrag>());
 					Destroy(gameObject.GetComponent<BoxCollider>());
