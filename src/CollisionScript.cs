@@ -3,10 +3,6 @@ using UnityEngine.UI;
 
 public class CollisionScript : MonoBehaviour
 {
-	public CollisionScript()
-	{
-	}
-
     void Start()
     {
 

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class DownArrowEffect : MonoBehaviour {
 
-	public DownArrowEffect()
-	{
-	}
-
     // Use this for initialization
     void Start()
     {

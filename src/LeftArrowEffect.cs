@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class LeftArrowEffect : MonoBehaviour {
 
-	public LeftArrowEffect()
-	{
-	}
-
     // Use this for initialization
     void Start()
     {

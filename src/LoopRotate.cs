@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class LoopRotate : MonoBehaviour {
 
-	public LoopRotate()
-	{
-	}
-
 	// Use this for initialization
 	void Start () {
         gameObject.transform.Rotate(new Vector3(0f, 0f, 0f));
