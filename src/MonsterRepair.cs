@@ -22,15 +22,11 @@ public class MonsterRepair : MonoBehaviour {
 		iTween.Stop(GameObject.Find("Arrow"));
 		if(GameObject.Find("Arrow").GetComponent<DownArrowEffect>()!=null)
 		{
-			{
-				Destroy(GameObject.Find("Arrow").GetComponent<DownArrowEffect>());
-			}
+			Destroy(GameObject.Find("Arrow").GetComponent<DownArrowEffect>());
 		}
 		if(GameObject.Find("Arrow").GetComponent<LeftArrowEffect>()!=null)
 		{
-			{
-				Destroy(GameObject.Find("Arrow").GetComponent<LeftArrowEffect>());
-			}
+			Destroy(GameObject.Find("Arrow").GetComponent<LeftArrowEffect>());
 		}
 	
 		GameObject.Find("Arrow").transform.position = new Vector2(pX,pY);
@@ -496,8 +492,8 @@ public class MonsterRepair : MonoBehaviour {
 					GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color (1f,1f,1f,0f);
 
 					
-					Destroy( (GameObject.Find("welder").gameObject).GetComponent<MonsterRepairDrag>());
-					Destroy((GameObject.Find("welder").gameObject).GetComponent<BoxCollider>());
+					Destroy(GameObject.Find("welder").GetComponent<MonsterRepairDrag>());
+					Destroy(GameObject.Find("welder").GetComponent<BoxCollider>());
 					
 					
 					iTween.MoveTo(GameObject.Find("welder"),iTween.Hash("x",6.3967f,"y",-0.91f,"time",1f,"easetype",iTween.EaseType.easeOutExpo));

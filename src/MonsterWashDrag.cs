@@ -37,7 +37,7 @@ public class MonsterWashDrag : MonoBehaviour
 			// Raising the sorting order draws the held tool above the scene. The soap on the brush
 			// goes one higher so it stays drawn over the brush.
 			gameObject.GetComponent<tk2dSprite>().SortingOrder = 50;
-			GameObject.Find("soap_OnBrush").gameObject.GetComponent<tk2dSprite>().SortingOrder = 51;
+			GameObject.Find("soap_OnBrush").GetComponent<tk2dSprite>().SortingOrder = 51;
 			GameObject.Find ("MonsterWash").GetComponent<MonsterWash>().downArrow(0.0766f,0.9411f);
 		}
 

@@ -128,9 +128,7 @@ public class TsAdsManager : MonoBehaviour {
 		#region[Unity Ads]
 		public void InitializeUnityAds(){
 		
-			string gameId = null;
-			
-				gameId = AndroidUnityIDLoc;
+			string gameId = AndroidUnityIDLoc;
 			if(Application.platform==RuntimePlatform.IPhonePlayer)
 				gameId = IOSUnityIDLoc;
 			
@@ -140,10 +138,6 @@ public class TsAdsManager : MonoBehaviour {
 		
 		public static void ShowUnityAd(){
 			
-			string gameId = null;
-				gameId = AndroidUnityIDLoc;
-			
-		
 			if(UnityEngine.Advertisements.Advertisement.IsReady())
 			{
 				UnityEngine.Advertisements.Advertisement.Show();

@@ -144,8 +144,6 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public GameObject gameObject => this;
-
 		public static GameObject Find(string name) => Engine.objects.FirstOrDefault(o => o.name == name) ?? new GameObject(name);
 
 		public void SetActive(bool value) => activeSelf = value;
