@@ -49,18 +49,18 @@ public class MonsterWashDrag : MonoBehaviour
 	
 	void OnMouseDrag()
 	{		
-		Vector3 currentPoint1 = new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z);
-		Vector3 position1 = Camera.main.ScreenToWorldPoint(currentPoint1)+ offset;
+		Vector3 currentScreenPoint = new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z);
+		Vector3 currentPosition = Camera.main.ScreenToWorldPoint(currentScreenPoint)+ offset;
 	
 		// Holds the tool at or above a fixed lower y while x follows the cursor freely, and always
 		// forces z to 0.
-		if (position1.y < -1.779824f) {
+		if (currentPosition.y < -1.779824f) {
 		
-			gameObject.transform.position=new Vector3(position1.x, -1.779824f,0.0f);
+			gameObject.transform.position=new Vector3(currentPosition.x, -1.779824f,0.0f);
 		}
 		else
 		{	
-			gameObject.transform.position = new Vector3(position1.x, position1.y , 0.0f);
+			gameObject.transform.position = new Vector3(currentPosition.x, currentPosition.y , 0.0f);
 		}
 				
 		if(transform.name == "watergun")
